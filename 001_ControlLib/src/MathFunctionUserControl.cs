@@ -48,8 +48,7 @@ namespace ControlLib
         /// </summary>
         private string caption = "Parse Error";
         /// <summary>
-        /// Passed by ref to both the value parser and the formula parser, so it carries position
-        /// state between calls unless it is reset.
+        /// Receives the 1-based error position from the value parser and the formula parser.
         /// </summary>
         private int expressionIndex = 0;
 
@@ -475,7 +474,7 @@ namespace ControlLib
             // after a new run.
             errorMsg = string.Empty;
             caption = "Parse Error";
-            expressionIndex = 0; //needs to be re-init'ed every time
+            expressionIndex = 0;
 
             // x only has to give a test value for the evaluation; the result itself is thrown
             // away.
@@ -505,7 +504,7 @@ namespace ControlLib
             // expression.
             string exp_sub = Util.Substitute(expression, x0, result0[0], result0[1], result0[2], result0[3]); //format for checking
 
-            success = parser.TryEvaluate(exp_sub, out result, out errorMsg, ref expressionIndex);
+            success = parser.TryEvaluate(exp_sub, out result, out errorMsg, out expressionIndex);
 
 
             return success;
@@ -522,7 +521,7 @@ namespace ControlLib
         {
             double dum = 0;
             // dum is only the receiver for the extension method; its value is not used.
-            if (dum.TryParseExpression(textBox.Text, out value, out errorMsg, ref expressionIndex))
+            if (dum.TryParseExpression(textBox.Text, out value, out errorMsg, out expressionIndex))
             {
                 if (value <= Limits.Item2 && value >= Limits.Item1)
                 {
