@@ -203,7 +203,6 @@ namespace MathTutor
             this.buttonReset.TabIndex = 20;
             this.buttonReset.Text = "Reset";
             this.buttonReset.UseVisualStyleBackColor = true;
-            this.buttonReset.Visible = false;
             this.buttonReset.Click += new System.EventHandler(this.buttonReset_Click);
             // 
             // groupBoxAmplitude

@@ -348,12 +348,12 @@ namespace MathTutor
 
         /// <summary>
         /// Dashed guides run from the x-axis up to the curve and across to the y-axis. They use the
-        /// function's value at xclick, not the clicked y. Assumes a function is selected whenever
-        /// xclick is nonzero.
+        /// function's value at xclick, not the clicked y. Nothing is drawn while no function is
+        /// selected (an empty list after a failed Open), as xclick can still be set then.
         /// </summary>
         private void DrawPoint(Graphics graphics)
         {
-            if (this.xclick == 0) return;
+            if (this.xclick == 0 || this.listBoxMathFunctions.SelectedIndex < 0) return;
 
             int ndx = this.listBoxMathFunctions.SelectedIndex;
             var function = mathFunctions[ndx];
@@ -936,11 +936,13 @@ namespace MathTutor
         }
 
         /// <summary>
-        /// Requires a selected function; Tag holds the ParameterType set by buttonStartTime.
+        /// Steps nothing while no function is selected; Tag holds the ParameterType set by
+        /// buttonStartTime.
         /// </summary>
         private void timerParameters_Tick(object sender, EventArgs e)
         {
             int ndx = this.listBoxMathFunctions.SelectedIndex;
+            if (ndx < 0) return;
             var function = mathFunctions[ndx];
             int what = (int)this.timerParameters.Tag;
             if (what == (int)ParameterType.Amplitude)
@@ -1133,6 +1135,9 @@ namespace MathTutor
                     string error = string.Empty;
                     if (!MathUtilLib.FileManager.ReadFile(this.mathFunctions, fileName, ref error))
                     {
+                        // Emptied with mathFunctions before the message, as the canvas repaints
+                        // while it shows.
+                        this.InitListBoxMathFunctions(this.mathFunctions, 0);
                         MessageBox.Show(string.Format("Unable to open settings file {0}: {1}", fileName, error), "Error");
                     }
                     else
@@ -1380,9 +1385,8 @@ namespace MathTutor
 
             var math = this.mathFunctions[ndx];
             math.SetParamsFromInitValues();
-            this.textBoxAmplitude.Text = this.mathFunctions[ndx].Amplitude.ToString(this.options.TextBoxPrecision);
-            this.trackBarAmplitude.Value = (int)this.mathFunctions[ndx].Amplitude; 
-            this.numericUpDownAmplitude.Value = (decimal)this.mathFunctions[ndx].Amplitude;
+            // Refills all four parameters' controls from the reset values.
+            this.listBoxMathFunctions_SelectedIndexChanged(null, null);
             this.picCanvas.Invalidate();
         }
 
