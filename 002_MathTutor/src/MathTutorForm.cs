@@ -434,11 +434,12 @@ namespace MathTutor
         private void hscrPan_Scroll(object sender, ScrollEventArgs e)
         {
             // Scroll can be raised with an unchanged value, e.g. at the end of a drag. Without
-            // this check the transform would be rebuilt for no movement.
-            if (e.NewValue == e.OldValue) return;
+            // this check the transform would be rebuilt for no movement. The bar still holds the
+            // old value here; e.OldValue is not used, as Mono passes -1 in it.
+            if (e.NewValue == this.hscrPan.Value) return;
 
             int newValue = e.NewValue;
-            int delta = newValue - e.OldValue;
+            int delta = newValue - this.hscrPan.Value;
             // The axis range decides which x values DrawCurve samples, and the translate moves the
             // picture. The two must change together or the curve and the grid drift apart.
             float axisMove = this.scrollAxisUnit * delta;
@@ -456,10 +457,10 @@ namespace MathTutor
 
         private void vscrPan_Scroll(object sender, ScrollEventArgs e)
         {
-            if (e.NewValue == e.OldValue) return;
+            if (e.NewValue == this.vscrPan.Value) return;
 
             int newValue = e.NewValue;
-            int delta = newValue - e.OldValue;
+            int delta = newValue - this.vscrPan.Value;
             float axisMove = this.scrollAxisUnit * delta;
             {
                 // Subtracted because drawing y is flipped. Increasing the bar value moves the view

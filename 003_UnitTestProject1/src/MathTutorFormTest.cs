@@ -141,15 +141,23 @@ namespace UnitTestProject1
         }
 
         [TestMethod]
-        public void ZoomSetsTheAxisRangeAndCenterRestoresIt()
+        public void ZoomAndPanSetTheAxisRangeAndCenterRestoresIt()
         {
             ((ToolStripComboBox)Item("tscbZoom")).SelectedIndex = 1;
             Assert.AreEqual(10, Axes.XAxisMax - Axes.XAxisMin, 1e-4);
             Item("tsbutZoomOut").PerformClick();
             Assert.AreEqual(20, Axes.YAxisMax - Axes.YAxisMin, 1e-4);
 
-            Find<HScrollBar>(form, "hscrPan").Value = 80;
-            Axes.XAxisMin += 3;
+            // A click on the bar's arrow, as Mono raises it: the step, then its end, with no old
+            // value in the arguments.
+            HScrollBar bar = Find<HScrollBar>(form, "hscrPan");
+            System.Reflection.MethodInfo onScroll = typeof(ScrollBar).GetMethod("OnScroll",
+                System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            onScroll.Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.SmallIncrement, 60) });
+            bar.Value = 60;
+            onScroll.Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.EndScroll, 60) });
+            Assert.AreEqual(-8, Axes.XAxisMin, 1e-4);
+
             Item("toolStripButtonCenter").PerformClick();
             Assert.AreEqual(-10, Axes.XAxisMin, 1e-4);
             Assert.AreEqual(50, Find<HScrollBar>(form, "hscrPan").Value);
