@@ -20,6 +20,14 @@ namespace UnitTestProject1
         }
 
         /// <summary>
+        /// Raises an event of control through its protected On... method, as user input does.
+        /// </summary>
+        public static void Raise(Control control, string method, System.EventArgs args)
+        {
+            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { args });
+        }
+
+        /// <summary>
         /// Clicks the button captioned buttonText in the next modal box that shows one, after
         /// fill has filled the box in, and keeps the box's text in shown.
         /// </summary>

@@ -44,8 +44,7 @@ namespace UnitTestProject1
 
         private void ClickCanvas(int x, int y)
         {
-            typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(Find<PictureBox>(form, "picCanvas"), new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+            Raise(Find<PictureBox>(form, "picCanvas"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
         }
 
         [TestMethod]
@@ -151,11 +150,9 @@ namespace UnitTestProject1
             // A click on the bar's arrow, as Mono raises it: the step, then its end, with no old
             // value in the arguments.
             HScrollBar bar = Find<HScrollBar>(form, "hscrPan");
-            System.Reflection.MethodInfo onScroll = typeof(ScrollBar).GetMethod("OnScroll",
-                System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-            onScroll.Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.SmallIncrement, 60) });
+            Raise(bar, "OnScroll", new ScrollEventArgs(ScrollEventType.SmallIncrement, 60));
             bar.Value = 60;
-            onScroll.Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.EndScroll, 60) });
+            Raise(bar, "OnScroll", new ScrollEventArgs(ScrollEventType.EndScroll, 60));
             Assert.AreEqual(-8, Axes.XAxisMin, 1e-4);
 
             Item("toolStripButtonCenter").PerformClick();
