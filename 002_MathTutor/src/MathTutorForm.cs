@@ -523,7 +523,7 @@ namespace MathTutor
         {
             string s = string.Format("MouseUp {0} {1}", e.X, e.Y);
             // Return if there was no movement.
-            if ((clickStart.X == e.X) || (clickStart.Y == e.Y)) return;
+            if ((clickStart.X == e.X) && (clickStart.Y == e.Y)) return;
 
             // Compute the change in the X and Y coordinates.
             Matrix transformCopy = this.transformation.Clone();
@@ -950,11 +950,12 @@ namespace MathTutor
             {
                 // Steps by 0.1 every 250 ms, i.e. 0.4 units per second; going from 1 to the
                 // maximum of 10 takes 90 ticks, about 22.5 s. On the tick that reaches the maximum
-                // the timer is stopped through the toggle, and the controls keep the previous
-                // step.
+                // the step is taken back and the timer is stopped through the toggle, so the
+                // function and the controls keep the previous step.
                 function.Amplitude += 0.1;
                 if (function.Amplitude >= this.trackBarAmplitude.Maximum)
                 {
+                    function.Amplitude -= 0.1;
                     this.buttonStartTime(what, this.buttonStartTimeAmplitude);
                     return;
                 }
@@ -967,6 +968,7 @@ namespace MathTutor
                 function.Frequency += 0.1;
                 if (function.Frequency >= this.trackBarFrequency.Maximum)
                 {
+                    function.Frequency -= 0.1;
                     this.buttonStartTime(what, this.buttonStartTimeFrequency);
                     return;
                 }
@@ -979,6 +981,7 @@ namespace MathTutor
                 function.HorizontalShift += 0.1;
                 if (function.HorizontalShift >= this.trackBarHorizontalShift.Maximum)
                 {
+                    function.HorizontalShift -= 0.1;
                     this.buttonStartTime(what, this.buttonStartTimePhaseShift);
                     return;
                 }
@@ -991,6 +994,7 @@ namespace MathTutor
                 function.VerticalShift += 0.1;
                 if (function.VerticalShift >= this.trackBarVerticalShift.Maximum)
                 {
+                    function.VerticalShift -= 0.1;
                     this.buttonStartTime(what, this.buttonStartTimeAmplitudeShift);
                     return;
                 }
@@ -1130,19 +1134,19 @@ namespace MathTutor
                 string fileName = this.openFileDialog1.FileName;
                 if (!string.IsNullOrEmpty(fileName))
                 {
-                    // Cleared before reading so the file's functions replace the current ones
-                    // rather than being appended.
-                    this.mathFunctions.Clear();
+                    // Read into a list of its own, so a file that can't be read leaves the current
+                    // functions as they are.
+                    var read = new System.Collections.Generic.List<MathUtilLib.MathFunction>();
                     string error = string.Empty;
-                    if (!MathUtilLib.FileManager.ReadFile(this.mathFunctions, fileName, ref error))
+                    if (!MathUtilLib.FileManager.ReadFile(read, fileName, ref error))
                     {
-                        // Emptied with mathFunctions before the message, as the canvas repaints
-                        // while it shows.
-                        this.InitListBoxMathFunctions(this.mathFunctions, 0);
                         MessageBox.Show(string.Format("Unable to open settings file {0}: {1}", fileName, error), "Error");
                     }
                     else
                     {
+                        // The file's functions replace the current ones rather than being appended.
+                        this.mathFunctions.Clear();
+                        this.mathFunctions.AddRange(read);
                         this.InitListBoxMathFunctions(this.mathFunctions, 0);
                         this.picCanvas.Invalidate();
                     }
@@ -1189,6 +1193,7 @@ namespace MathTutor
                 (double)this.numericUpDownAmplitude.Maximum);
             MathFunctionDetailForm detailForm = new MathFunctionDetailForm(this.mathFunctionsTemp, range, this.options);
             System.Windows.Forms.DialogResult result = detailForm.ShowDialog();
+            detailForm.Dispose();
             if (result == System.Windows.Forms.DialogResult.OK)
             {
                 this.mathFunctions.Clear();
@@ -1433,6 +1438,7 @@ namespace MathTutor
                 System.Drawing.Font myFont = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Italic);
                 string strMsg = listBoxMathFunctions.Items[args.Index].ToString() + " (not visible)";
                 args.Graphics.DrawString(strMsg, myFont, System.Drawing.Brushes.Black, args.Bounds, StringFormat.GenericDefault);
+                myFont.Dispose();
             }
 
             args.DrawFocusRectangle();

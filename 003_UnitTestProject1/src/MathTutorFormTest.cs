@@ -137,6 +137,17 @@ namespace UnitTestProject1
             Assert.AreEqual(1.1, Selected.Amplitude, 1e-9);
             Assert.AreEqual("1.10", Find<TextBox>(form, "textBoxAmplitude").Text);
             Assert.IsTrue(Find<Button>(form, "buttonStartTimeFrequency").Enabled);
+
+            // A step past the maximum stops the timer and leaves the value where it was, so the
+            // function can be selected again.
+            Find<TextBox>(form, "textBoxAmplitude").Text = "9.95";
+            Find<Button>(form, "buttonApply").PerformClick();
+            start.PerformClick();
+            end = DateTime.Now.AddSeconds(3);
+            while (start.Text != "Start Timer" && DateTime.Now < end) Application.DoEvents();
+            Functions.SelectedIndex = 1;
+            Functions.SelectedIndex = 0;
+            Assert.AreEqual(9.95m, Find<NumericUpDown>(form, "numericUpDownAmplitude").Value);
         }
 
         [TestMethod]
@@ -173,24 +184,32 @@ namespace UnitTestProject1
             Assert.AreEqual(0f, Field<float>(form, "xclick"));
         }
 
-        [TestMethod]
-        public void OpenOfAnUnreadableFileLeavesTheProgramUsable()
+        private void OpenSettingsFile(string text, List<string> shown)
         {
             string fileName = System.IO.Path.GetTempFileName();
-            System.IO.File.WriteAllText(fileName, "not a function");
-            List<string> shown = new List<string>();
-            ClickCanvas(300, 200);
+            System.IO.File.WriteAllText(fileName, text);
             ClickInNextModal("Yes", shown);
             ClickInNextModal("Open", shown, dialog => dialog.Controls.OfType<ComboBox>()
                 .First(box => box.DropDownStyle != ComboBoxStyle.DropDownList).Text = fileName);
+            Item("openSettingsFileToolStripMenuItem").PerformClick();
+        }
+
+        [TestMethod]
+        public void OpenOfAnUnreadableFileKeepsTheFunctionsAndAnEmptyOneLeavesTheProgramUsable()
+        {
+            List<string> shown = new List<string>();
             ClickInNextModal("OK", shown);
+            OpenSettingsFile("not a function", shown);
+
+            CollectionAssert.AreEqual(new[] { "Confirm", "Open settings file", "Error" }, shown);
+            Assert.AreEqual(4, Functions.Items.Count);
+            Assert.AreEqual(4, Field<List<MathFunction>>(form, "mathFunctions").Count);
+
             // A handler's exception is recorded here instead of stopping the run with a dialog.
             List<Exception> errors = new List<Exception>();
             System.Threading.ThreadExceptionEventHandler record = (sender, e) => errors.Add(e.Exception);
             Application.ThreadException += record;
-            Item("openSettingsFileToolStripMenuItem").PerformClick();
-
-            CollectionAssert.AreEqual(new[] { "Confirm", "Open settings file", "Error" }, shown);
+            OpenSettingsFile(string.Empty, shown);
             Assert.AreEqual(0, Functions.Items.Count);
             ClickCanvas(300, 200);
             Find<PictureBox>(form, "picCanvas").Refresh();
