@@ -426,7 +426,7 @@ namespace ControlLib
                         if (string.IsNullOrEmpty(textBoxLabels[k].Text))
                         {
                             // Converts the index to its letter: k = 2 gives 'A' + 2, which is 'C'.
-                            string msg = string.Format("Label {0} is blank (please enter a label)", (char)((int)'A' + k));
+                            string msg = string.Format("Label {0} is blank (please enter a label)", (char)('A' + k));
                             MessageBox.Show(msg, "Blank Label Error");
                             return;
                         }
@@ -435,8 +435,8 @@ namespace ControlLib
                     //add labels before calling SetParamsFromInitValues
                     for (int k = 0; k < textBoxLabels.Length; k++)
                     {
-                        // The labels must be in func before SetParamsFromInitValues runs, as the
-                        // existing comment says. Keep this loop ahead of that call.
+                        // The labels must be in func before SetParamsFromInitValues runs, so keep
+                        // this loop ahead of that call.
                         func.Labels[k] = textBoxLabels[k].Text;
                     }
 
@@ -483,17 +483,17 @@ namespace ControlLib
             //parse formula
 
             //check separately for each init textbox value first
-            double[] result0 = new double[4];
-            TextBox[] temp = new TextBox[4];
-            temp[0] = textBoxInitialValueA;
-            temp[1] = textBoxInitialValueB;
-            temp[2] = textBoxInitialValueC;
-            temp[3] = textBoxInitialValueD;
+            double[] initValues = new double[4];
+            TextBox[] initValueBoxes = new TextBox[4];
+            initValueBoxes[0] = textBoxInitialValueA;
+            initValueBoxes[1] = textBoxInitialValueB;
+            initValueBoxes[2] = textBoxInitialValueC;
+            initValueBoxes[3] = textBoxInitialValueD;
             for (int ndx = 0; ndx < 4; ndx++)
             {
                 // If this fails, func.InitValues keeps the values from the boxes before it. For
                 // example, if C fails, A and B are already updated.
-                if (!ParseTextBox(ndx, temp[ndx], out result0[ndx]))
+                if (!ParseTextBox(ndx, initValueBoxes[ndx], out initValues[ndx]))
                 {
                     return false;
                 }
@@ -502,7 +502,7 @@ namespace ControlLib
 
             // Puts the numbers into the formula text so the parser can evaluate it as a constant
             // expression.
-            string exp_sub = Util.Substitute(expression, x0, result0[0], result0[1], result0[2], result0[3]); //format for checking
+            string exp_sub = Util.Substitute(expression, x0, initValues[0], initValues[1], initValues[2], initValues[3]); //format for checking
 
             success = parser.TryEvaluate(exp_sub, out result, out errorMsg, out expressionIndex);
 

@@ -53,7 +53,7 @@ namespace MathTutor
             InitFunctions();
             this.InitListBoxMathFunctions(mathFunctions, 0);
             axes = new Axes(Color.Black,
-                new Font("Times", (float)(.3)),
+                new Font("Times", .3F),
                 new SolidBrush(Color.Black),
                 InitAxisLen,
                 Axes.AxesLabel.Number);
@@ -235,8 +235,8 @@ namespace MathTutor
                 for (int y = (int)(-axes.YAxisMax); y <= -axes.YAxisMin; y++)
                 {
                     graphics.DrawLine(axisPen,
-                        -axes.TicSize, (float)y,
-                        axes.TicSize, (float)y);
+                        -axes.TicSize, y,
+                        axes.TicSize, y);
 
                     // Draw the tic label if we're not at 0.
                     if (y != 0)
@@ -320,7 +320,6 @@ namespace MathTutor
                         {
                             lastY = y;
                             y = (float)(-1F * function.Evaluate(x));
-                            string s = string.Format("x-{0} y={1}", x, y);
                             // Each segment is drawn on its own, so one failing segment doesn't
                             // stop the rest of the curve or the paint.
                             try
@@ -438,8 +437,7 @@ namespace MathTutor
             // old value here; e.OldValue is not used, as Mono passes -1 in it.
             if (e.NewValue == this.hscrPan.Value) return;
 
-            int newValue = e.NewValue;
-            int delta = newValue - this.hscrPan.Value;
+            int delta = e.NewValue - this.hscrPan.Value;
             // The axis range decides which x values DrawCurve samples, and the translate moves the
             // picture. The two must change together or the curve and the grid drift apart.
             float axisMove = this.scrollAxisUnit * delta;
@@ -459,8 +457,7 @@ namespace MathTutor
         {
             if (e.NewValue == this.vscrPan.Value) return;
 
-            int newValue = e.NewValue;
-            int delta = newValue - this.vscrPan.Value;
+            int delta = e.NewValue - this.vscrPan.Value;
             float axisMove = this.scrollAxisUnit * delta;
             {
                 // Subtracted because drawing y is flipped. Increasing the bar value moves the view
@@ -485,18 +482,16 @@ namespace MathTutor
             axes.YAxisMax = axes.AxisLength / 2;
 
             // scroll pan bars
-            int max = (this.hscrPan.Maximum - 9);
-
             // Setting Value in code does not raise Scroll, so the pan handlers don't also move the
             // view. Value 50 out of 100 gives a translate of 250 px, centring the origin.
-            int guess = this.hscrPan.Value = 50;
+            this.hscrPan.Value = 50;
             int value = this.hscrPan.Value;
-            float scrollFraction = ((float)value) / max;
+            float scrollFraction = ((float)value) / this.scrollMax;
             this.xTranslate = scrollFraction * this.picCanvas.Width;
 
             this.vscrPan.Value = 50;
             int v = this.vscrPan.Value;
-            scrollFraction = ((float)v) / max;
+            scrollFraction = ((float)v) / this.scrollMax;
             this.yTranslate = scrollFraction * this.picCanvas.Width;
 
             this.SetTransformationMatrix();
@@ -508,7 +503,6 @@ namespace MathTutor
             // Pixel position where a possible drag begins; MouseUp compares against it.
             this.clickStart.X = e.X;
             this.clickStart.Y = e.Y;
-            string s = string.Format("MouseDown {0} {1}", e.X, e.Y);
         }
 
         private void picCanvas_MouseMove(object sender, MouseEventArgs e)
@@ -521,7 +515,6 @@ namespace MathTutor
 
         private void picCanvas_MouseUp(object sender, MouseEventArgs e)
         {
-            string s = string.Format("MouseUp {0} {1}", e.X, e.Y);
             // Return if there was no movement.
             if ((clickStart.X == e.X) && (clickStart.Y == e.Y)) return;
 
@@ -609,7 +602,7 @@ namespace MathTutor
             else
             {
                 // A miss clears the marked point so DrawPoint draws nothing.
-                this.xclick = (float)0.0;
+                this.xclick = 0;
                 this.picCanvas.Invalidate();
             }
         }
@@ -932,7 +925,6 @@ namespace MathTutor
                 this.SetColorOptions(ndx);
             }
 
-            string msg = String.Format("Selected {0} {1}", ndx, this.mathFunctions[ndx].Name);
             this.picCanvas.Invalidate();
         }
 

@@ -10,7 +10,7 @@ using static UnitTestProject1.FormTestHelper;
 namespace UnitTestProject1
 {
     /// <summary>
-    /// The main window's jobs, driven through its controls as Program.Main creates it.
+    /// What the main window does, driven through its controls as Program.Main creates it.
     /// </summary>
     [TestClass]
     public class MathTutorFormTest

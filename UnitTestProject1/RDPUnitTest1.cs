@@ -48,7 +48,7 @@ namespace UnitTestProject1 {
             // each test, so the other tests still start from .1.
             Time = 1.862645149230957E-06;
             string e = Util.Substitute(expression, Time, Amplitude, Frequency, PhaseShift, AmplitudeShift);
-            bool b = parser.TryEvaluate(e, out result, out err, out errPos);
+            parser.TryEvaluate(e, out result, out err, out errPos);
 
 
             // In "A * x + B", B receives the value passed as Frequency, so the expected value uses
@@ -72,7 +72,7 @@ namespace UnitTestProject1 {
             // ^ operator. The inner value is positive, and abs keeps sqrt from returning NaN if
             // evaluation order changes.
             const string expression = "sqrt( abs(pi * (-10.5 - (1 + 2) * (3 - 4^2) / -6.0 * -7)))";
-            bool b = parser.TryEvaluate(expression, out result, out err, out errPos);
+            parser.TryEvaluate(expression, out result, out err, out errPos);
 
             double expected = System.Math.Sqrt(System.Math.Abs(System.Math.PI *
                                                                 (-10.5 - (1 + 2) * (3 - System.Math.Pow(4, 2)) / -6.0 * -7)));
@@ -92,7 +92,7 @@ namespace UnitTestProject1 {
 
             const string expression = "A * sin(B * (x - C)) + D";
             string e = Util.Substitute(expression, Time, Amplitude, Frequency, PhaseShift, AmplitudeShift);
-            bool b = parser.TryEvaluate(e, out result, out err, out errPos);
+            parser.TryEvaluate(e, out result, out err, out errPos);
 
             double expected = Amplitude * System.Math.Sin(Frequency * (Time - PhaseShift)) + AmplitudeShift;
             Assert.AreEqual(result, expected, Epsilon, string.Format("error {0} expecting {1} got {2} {3} pos {4}",
@@ -111,7 +111,7 @@ namespace UnitTestProject1 {
 
             const string expression = "A * cos(B * (x - C)) + D";
             string e = Util.Substitute(expression, Time, Amplitude, Frequency, PhaseShift, AmplitudeShift);
-            bool b = parser.TryEvaluate(e, out result, out err, out errPos);
+            parser.TryEvaluate(e, out result, out err, out errPos);
 
             double expected = Amplitude * System.Math.Cos(Frequency * (Time - PhaseShift)) + AmplitudeShift;
             Assert.AreEqual(result, expected, Epsilon, string.Format("error {0} expecting {1} got {2} {3} pos {4}",
@@ -131,7 +131,7 @@ namespace UnitTestProject1 {
 
             const string expression = "A * x + B";
             string e = Util.Substitute(expression, Time, Amplitude, Frequency, PhaseShift, AmplitudeShift);
-            bool b = parser.TryEvaluate(e, out result, out err, out errPos);
+            parser.TryEvaluate(e, out result, out err, out errPos);
 
             double expected = Amplitude * Time + Frequency;
             Assert.AreEqual(result, expected, Epsilon, string.Format("error {0} expecting {1} got {2} {3} pos {4}",
@@ -151,7 +151,7 @@ namespace UnitTestProject1 {
             // this also checks that function names are matched regardless of case.
             const string expression = "A * Exp(-1.0 * D * x) * (Cos(B * (x - C)))";
             string e = Util.Substitute(expression, Time, Amplitude, Frequency, PhaseShift, AmplitudeShift);
-            bool b = parser.TryEvaluate(e, out result, out err, out errPos);
+            parser.TryEvaluate(e, out result, out err, out errPos);
 
             
             // With AmplitudeShift at -5.6, the exponent is 5.6 * Time, so the envelope grows
