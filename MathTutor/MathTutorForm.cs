@@ -937,8 +937,8 @@ namespace MathTutor
             int ndx = this.listBoxMathFunctions.SelectedIndex;
             if (ndx < 0) return;
             var function = mathFunctions[ndx];
-            int what = (int)this.timerParameters.Tag;
-            if (what == (int)ParameterType.Amplitude)
+            int whichParameter = (int)this.timerParameters.Tag;
+            if (whichParameter == (int)ParameterType.Amplitude)
             {
                 // Steps by 0.1 every 250 ms, i.e. 0.4 units per second; going from 1 to the
                 // maximum of 10 takes 90 ticks, about 22.5 s. On the tick that reaches the maximum
@@ -948,46 +948,46 @@ namespace MathTutor
                 if (function.Amplitude >= this.trackBarAmplitude.Maximum)
                 {
                     function.Amplitude -= 0.1;
-                    this.buttonStartTime(what, this.buttonStartTimeAmplitude);
+                    this.buttonStartTime(whichParameter, this.buttonStartTimeAmplitude);
                     return;
                 }
                 this.trackBarAmplitude.Value = (int)function.Amplitude;
                 this.textBoxAmplitude.Text = function.Amplitude.ToString(this.options.TextBoxPrecision);
                 this.numericUpDownAmplitude.Value = (decimal)function.Amplitude;
             }
-            else if (what == (int)ParameterType.Frequency)
+            else if (whichParameter == (int)ParameterType.Frequency)
             {
                 function.Frequency += 0.1;
                 if (function.Frequency >= this.trackBarFrequency.Maximum)
                 {
                     function.Frequency -= 0.1;
-                    this.buttonStartTime(what, this.buttonStartTimeFrequency);
+                    this.buttonStartTime(whichParameter, this.buttonStartTimeFrequency);
                     return;
                 }
                 this.trackBarFrequency.Value = (int)function.Frequency;
                 this.textBoxFrequency.Text = function.Frequency.ToString(this.options.TextBoxPrecision);
                 this.numericUpDownFrequency.Value = (decimal)function.Frequency;
             }
-            else if (what == (int)ParameterType.HorizontalShift)
+            else if (whichParameter == (int)ParameterType.HorizontalShift)
             {
                 function.HorizontalShift += 0.1;
                 if (function.HorizontalShift >= this.trackBarHorizontalShift.Maximum)
                 {
                     function.HorizontalShift -= 0.1;
-                    this.buttonStartTime(what, this.buttonStartTimePhaseShift);
+                    this.buttonStartTime(whichParameter, this.buttonStartTimePhaseShift);
                     return;
                 }
                 this.trackBarHorizontalShift.Value = (int)function.HorizontalShift;
                 this.textBoxHorizontalShift.Text = function.HorizontalShift.ToString(this.options.TextBoxPrecision);
                 this.numericUpDownHorizontalShift.Value = (decimal)function.HorizontalShift;
             }
-            else if (what == (int)ParameterType.VerticalShift)
+            else if (whichParameter == (int)ParameterType.VerticalShift)
             {
                 function.VerticalShift += 0.1;
                 if (function.VerticalShift >= this.trackBarVerticalShift.Maximum)
                 {
                     function.VerticalShift -= 0.1;
-                    this.buttonStartTime(what, this.buttonStartTimeAmplitudeShift);
+                    this.buttonStartTime(whichParameter, this.buttonStartTimeAmplitudeShift);
                     return;
                 }
                 this.trackBarVerticalShift.Value = (int)function.VerticalShift;
@@ -1381,8 +1381,8 @@ namespace MathTutor
             int ndx = this.listBoxMathFunctions.SelectedIndex;
             if (ndx < 0) return;
 
-            var math = this.mathFunctions[ndx];
-            math.SetParamsFromInitValues();
+            var function = this.mathFunctions[ndx];
+            function.SetParamsFromInitValues();
             // Refills all four parameters' controls from the reset values.
             this.listBoxMathFunctions_SelectedIndexChanged(null, null);
             this.picCanvas.Invalidate();
